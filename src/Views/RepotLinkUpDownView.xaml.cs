@@ -1,0 +1,112 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using CameraLogAnalysisAssistTool.ViewModels;
+
+namespace CameraLogAnalysisAssistTool.Views
+{
+    /// <summary>
+    /// RepotLinkUpDownView.xaml の相互作用ロジック
+    /// </summary>
+    public partial class RepotLinkUpDownView : UserControl
+    {
+        public RepotLinkUpDownView()
+        {
+            this.InitializeComponent();
+        }
+
+        private void ScrollView_Load(object sender, RoutedEventArgs e)
+        {
+            scrollVar.ScrollToTop();
+            DataGridLoad();
+        }
+
+        /// <summary>
+        /// DataGridに対する初期フォーカス処理
+        /// </summary>
+        private void DataGridLoad()
+        {
+            DataGrid_FocusToTop(bootInfoDataGrid);
+            DataGrid_FocusToTop(linkUpDownDataGrid);
+        }
+
+        /// <summary>
+        /// DataGridに対するフォーカス処理
+        /// </summary>
+        /// <param name="dGrid"></param>
+        private void DataGrid_FocusToTop(DataGrid dGrid)
+        {
+
+            // DataGridにフォーカスを設定
+            dGrid.Focus();
+
+            // DataGridの先頭にスクロール
+            dGrid.ScrollIntoView(0);
+
+            if (dGrid.Items.Count > 0)
+            {
+                // 先頭行選択状態と同時に先頭セル選択
+                DataGridCellInfo cellInf = new DataGridCellInfo(dGrid.Items[0], dGrid.Columns[0]);
+
+                //先頭セルに移動
+                dGrid.CurrentCell = cellInf;
+                dGrid.SelectedIndex = 0;
+            }
+
+
+        }
+
+        #region DataGridMenuItem
+
+        private void BootInfoDataGrid_CopyClick(object sender, RoutedEventArgs e)
+        {
+            DataGridClipboardCopy(bootInfoDataGrid);
+        }
+        private void LinkDataGrid_CopyClick(object sender, RoutedEventArgs e)
+        {
+            DataGridClipboardCopy(linkUpDownDataGrid);
+        }
+
+        private void DataGridClipboardCopy(DataGrid dGrid)
+        {
+            dGrid.ClipboardCopyMode = DataGridClipboardCopyMode.ExcludeHeader;
+
+            ReportMasterViewModel item = dGrid.SelectedItem as ReportMasterViewModel;
+            if (item == null)
+            {
+                return;
+            }
+            System.Windows.Clipboard.SetText(item.ItemTitle.Value + "\t" + item.ItemData.Value);
+        }
+        #endregion
+
+        #region DataGridAllCopy
+
+        private void BootInfoDataGrid_AllCopyClick(object sender, RoutedEventArgs e)
+        {
+            DataGridClipboardAllCopy(bootInfoDataGrid);
+        }
+
+        private void LinkGrid_AllCopyClick(object sender, RoutedEventArgs e)
+        {
+            DataGridClipboardAllCopy(linkUpDownDataGrid);
+        }
+        private void DataGridClipboardAllCopy(DataGrid dGrid)
+        {
+            dGrid.ClipboardCopyMode = DataGridClipboardCopyMode.ExcludeHeader;
+
+            if (dGrid.Items != null)
+            {
+                String s = string.Empty;
+                for (int i = 0; i < dGrid.Items.Count; i++)
+                {
+                    ReportMasterViewModel item = dGrid.Items[i] as ReportMasterViewModel;
+                    s += item.ItemTitle.Value + "\t" + item.ItemData.Value + "\n";
+                }
+                System.Windows.Clipboard.SetText(s);
+            }
+        }
+        #endregion
+
+    }
+}
