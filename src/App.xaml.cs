@@ -37,7 +37,7 @@ namespace CameraLogAnalysisAssistTool
                         {
                             if ("-jp" == e.Args[1])
                             {
-                                AllConfig.StartLanguage = ApplicationLanguages.Japanese;
+                                AllConfig.StartLanguage = (int)AllConfig.LANGUAGE_LIST.Japanese;
                                 if (e.Args.Length > 2)
                                 {
                                     for (var i = 2; i < e.Args.Length; i++)
@@ -48,7 +48,7 @@ namespace CameraLogAnalysisAssistTool
                             }
                             else if ("-en" == e.Args[1])
                             {
-                                AllConfig.StartLanguage = ApplicationLanguages.English;
+                                AllConfig.StartLanguage = (int)AllConfig.LANGUAGE_LIST.English;
                                 if (e.Args.Length > 2)
                                 {
                                     for (var i = 2; i < e.Args.Length; i++)
@@ -62,7 +62,7 @@ namespace CameraLogAnalysisAssistTool
                     // Without -Admin the paths start at index 1, so "-jp a.log" gives Japanese and
                     // one path.
                     case "-jp":
-                        AllConfig.StartLanguage = ApplicationLanguages.Japanese;
+                        AllConfig.StartLanguage = (int)AllConfig.LANGUAGE_LIST.Japanese;
                         if (e.Args.Length > 1)
                         {
                             for (var i = 1; i < e.Args.Length; i++)
@@ -72,7 +72,7 @@ namespace CameraLogAnalysisAssistTool
                         }
                         break;
                     case "-en":
-                        AllConfig.StartLanguage = ApplicationLanguages.English;
+                        AllConfig.StartLanguage = (int)AllConfig.LANGUAGE_LIST.English;
                         if (e.Args.Length > 1)
                         {
                             for (var i = 1; i < e.Args.Length; i++)

@@ -1,4 +1,4 @@
-using CameraLogAnalysisAssistTool.Models.CameraRebootInfo;
+using static CameraLogAnalysisAssistTool.Models.CameraRebootInfo;
 using Prism.Interactivity.InteractionRequest;
 using System.Collections.Generic;
 

@@ -1837,7 +1837,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     {
                         readResult = string.Empty;
                         string readMes = string.Empty;
-                        logManager.Read(filePath, out readResult, out readMes);
+                        logManager.Read(filePath, ref readResult, ref readMes);
 
                         if (readResult == AllConfig.READFILE_KIND.sucsess.ToString())
                         {
@@ -2031,7 +2031,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     {
                         readResult = string.Empty;
                         string readMes = string.Empty;
-                        logManager.Read(filePath, out readResult, out readMes);
+                        logManager.Read(filePath, ref readResult, ref readMes);
 
                         if (readResult == AllConfig.READFILE_KIND.sucsess.ToString())
                         {
