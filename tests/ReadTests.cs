@@ -20,7 +20,7 @@ namespace CameraLogAnalysisAssistTool.Tests
 
             Assert.Equal("sucsess", result);
             CameraProductInfo info = CameraLogManager.Instance.CameraLogData.Single(d => d.FilePath == path).ProductInfo;
-            Assert.Equal("S1234", info.ProductName.Item);
+            Assert.Equal("C1000", info.ProductName.Item);
             Assert.Equal("192.0.2.10", info.IpAddress);
             Assert.Equal("2020/05", info.ProductDate.Item);
             Assert.Equal("10%/14.5%", info.CamCpu.CpuLoadData);

@@ -12,13 +12,34 @@ namespace CameraLogAnalysisAssistTool.Tests
 {
     internal class TestArchive
     {
+        /// <summary>
+        /// The program reads its rule files from Application.StartupPath, which under the test host is
+        /// the host's folder, not this output folder: put the shipped files there, as they lie beside
+        /// the exe, before the first read.
+        /// </summary>
+        static TestArchive()
+        {
+            string from = AppDomain.CurrentDomain.BaseDirectory;
+            string to = System.Windows.Forms.Application.StartupPath;
+            if (Path.GetFullPath(from) != Path.GetFullPath(to))
+            {
+                foreach (string csv in Directory.GetFiles(from, "Log*.csv"))
+                {
+                    File.Copy(csv, Path.Combine(to, Path.GetFileName(csv)), true);
+                }
+            }
+        }
+
         /// <summary>Files of the inner pflog.tgz, by their path below it (log/boothist, ...).</summary>
         public Dictionary<string, string> Logs { get; } = new Dictionary<string, string>();
+
+        /// <summary>Binary files of the inner pflog.tgz, such as log/PFLOG_SORT.log.gz.</summary>
+        public Dictionary<string, byte[]> Binary { get; } = new Dictionary<string, byte[]>();
 
         public string ProductInfo { get; set; }
 
         /// <summary>A camera with product.info, two boots, the CPU and IP files and no other log.</summary>
-        public static TestArchive Camera(string productName = "WV-S1234", string serial = "TEA12345")
+        public static TestArchive Camera(string productName = "XX-C1000", string serial = "TEA12345")
         {
             var archive = new TestArchive
             {
@@ -82,7 +103,7 @@ namespace CameraLogAnalysisAssistTool.Tests
 
         public void WriteTo(string path)
         {
-            var inner = new Dictionary<string, byte[]>();
+            var inner = new Dictionary<string, byte[]>(Binary);
             foreach (var log in Logs)
             {
                 inner[log.Key] = Encoding.UTF8.GetBytes(log.Value);

@@ -1529,7 +1529,7 @@ namespace CameraLogAnalysisAssistTool.Models
                         break;
                     }
 
-                    if (item2.value.ErrorLevel == 2.ToString())
+                    if (camRebootHistry.ErrorLevel == 2.ToString())
                     {
                         RetErrInfo[2] = camRebootHistry;
                     }
