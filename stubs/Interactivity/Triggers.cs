@@ -184,7 +184,12 @@ namespace System.Windows.Interactivity
             EventInfo info = newSource.GetType().GetEvent(GetEventName());
             if (info == null)
             {
-                throw new ArgumentException("The event " + GetEventName() + " is not found on " + newSource.GetType().Name);
+                // before a bound SourceObject is resolved the element stands in, and may lack the event
+                if (SourceObject != null)
+                {
+                    throw new ArgumentException("The event " + GetEventName() + " is not found on " + newSource.GetType().Name);
+                }
+                return;
             }
             MethodInfo method = typeof(EventTrigger).GetMethod(nameof(OnSourceEvent), BindingFlags.NonPublic | BindingFlags.Instance);
             handler = Delegate.CreateDelegate(info.EventHandlerType, this, method);
