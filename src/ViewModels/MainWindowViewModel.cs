@@ -1747,7 +1747,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             }
 
             int selectedIndex = MainWindowViewData.ProductDataGridInfo.SelectedIndex;
-            if (selectedIndex <= 0)
+            if (selectedIndex < 0)
             {
                 this.MessageBoxNotificationRequest.Raise(
                     new MessageBoxNotification()
