@@ -2271,6 +2271,8 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             logManager.ChangeTimeZone();
         }
 
+        private static bool isLanguageMetadataSet;
+
         /// <summary>
         /// 言語を切り替える
         /// </summary>
@@ -2289,14 +2291,18 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                 ResourceService.Current.ChangeCulture("en-US");
                 System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("en-US");
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("en-US");
-                FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(System.Windows.Markup.XmlLanguage.GetLanguage(System.Globalization.CultureInfo.CurrentCulture.IetfLanguageTag)));
             }
             else
             {
                 ResourceService.Current.ChangeCulture("ja-JP");
                 System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("ja-JP");
                 System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("ja-JP");
+            }
+            // WPF は言語メタデータを型ごとに一度しか受け付けない（二度目は例外になる）ため、最初の一度だけ設定する
+            if (!isLanguageMetadataSet)
+            {
                 FrameworkElement.LanguageProperty.OverrideMetadata(typeof(FrameworkElement), new FrameworkPropertyMetadata(System.Windows.Markup.XmlLanguage.GetLanguage(System.Globalization.CultureInfo.CurrentCulture.IetfLanguageTag)));
+                isLanguageMetadataSet = true;
             }
 
             ReadResultSet();
