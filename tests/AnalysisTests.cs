@@ -18,11 +18,11 @@ namespace CameraLogAnalysisAssistTool.Tests
             return LogErrorKeywordManager.Instance.ErrorKeyword.First(k => k.ErrorLevel == level.ToString());
         }
 
-        internal static CameraLogData Read(string path, string expected = "sucsess")
+        internal static CameraLogData Read(string path)
         {
             string result = "", message = "";
             CameraLogManager.Instance.Read(path, ref result, ref message);
-            Assert.Equal(expected, result);
+            Assert.Equal("sucsess", result);
             return CameraLogManager.Instance.CameraLogData.Single(d => d.FilePath == path);
         }
 

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using CameraLogAnalysisAssistTool.Models;
 using CameraLogAnalysisAssistTool.Properties;
 using Xunit;
@@ -13,13 +12,8 @@ namespace CameraLogAnalysisAssistTool.Tests
         [Fact]
         public void Read_ArchiveGivesTheCamerasProductData()
         {
-            string path = TestArchive.Camera().Write();
-            string result = "", message = "";
+            CameraProductInfo info = AnalysisTests.Read(TestArchive.Camera().Write()).ProductInfo;
 
-            CameraLogManager.Instance.Read(path, ref result, ref message);
-
-            Assert.Equal("sucsess", result);
-            CameraProductInfo info = CameraLogManager.Instance.CameraLogData.Single(d => d.FilePath == path).ProductInfo;
             Assert.Equal("C1000", info.ProductName.Item);
             Assert.Equal("192.0.2.10", info.IpAddress);
             Assert.Equal("2020/05", info.ProductDate.Item);
