@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using CameraLogAnalysisAssistTool.Models;
 using CameraLogAnalysisAssistTool.Properties;
 using Xunit;
@@ -75,6 +77,50 @@ namespace CameraLogAnalysisAssistTool.Tests
             Assert.Equal(Rule(2).Factor, boot.Factor.Cgi);
             Assert.Equal("", boot.Factor.Self);
             Assert.Single(boot.ReportContent.LogListUTCCGI);
+        }
+
+        [Fact]
+        public void TwoLevel1RulesMatchingOneLine_TheLaterOneGivesTheCause()
+        {
+            List<LogErrorKeyword> rules = LogErrorKeywordManager.Instance.ErrorKeyword;
+            rules.Add(new LogErrorKeyword { ErrorLevel = "1", ErrorWord1 = "watchdog", Factor = "watchdog only" });
+            try
+            {
+                CameraBootInfo.CameraBootHistory boot = BootAt(Read(RebootedCamera().Write()), Reboot);
+
+                Assert.Equal("error", boot.ErrorKind);
+                Assert.Equal("watchdog only", boot.Factor.Self);
+                Assert.Equal(new[] { true, false }, boot.ReportContent.LogListUTC.Values.ToArray());
+            }
+            finally
+            {
+                rules.RemoveAt(rules.Count - 1);
+            }
+        }
+
+        [Fact]
+        public void RuleFileWithABlankLine_StillGivesTheRulesAfterIt()
+        {
+            List<LogErrorKeyword> rules = LogErrorKeywordManager.Instance.ErrorKeyword;
+            Read(TestArchive.Camera().Write()); // the shipped rules are in place and read
+            int before = rules.Count;
+            string file = Path.Combine(System.Windows.Forms.Application.StartupPath, "LogErrorKeyword.csv");
+            byte[] shipped = File.ReadAllBytes(file);
+            Encoding shiftJis = Encoding.GetEncoding("Shift_JIS");
+            List<string> lines = shiftJis.GetString(shipped).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            lines.Insert(2, "");
+            File.WriteAllLines(file, lines, shiftJis);
+            try
+            {
+                LogErrorKeywordManager.Instance.ReadCsv();
+
+                Assert.Equal(new[] { "0", "1", "2" }, rules.Skip(before).Select(r => r.ErrorLevel));
+            }
+            finally
+            {
+                rules.RemoveRange(before, rules.Count - before);
+                File.WriteAllBytes(file, shipped);
+            }
         }
 
         [Fact]

@@ -108,11 +108,11 @@ namespace CameraLogAnalysisAssistTool.Tests
             {
                 inner[log.Key] = Encoding.UTF8.GetBytes(log.Value);
             }
-            var outer = new Dictionary<string, byte[]>
+            var outer = new Dictionary<string, byte[]> { ["mnt/log/pflog.tgz"] = Tgz(inner) };
+            if (ProductInfo != null)
             {
-                ["tmp/product.info"] = Encoding.UTF8.GetBytes(ProductInfo),
-                ["mnt/log/pflog.tgz"] = Tgz(inner),
-            };
+                outer["tmp/product.info"] = Encoding.UTF8.GetBytes(ProductInfo);
+            }
             File.WriteAllBytes(path, Tgz(outer));
         }
 

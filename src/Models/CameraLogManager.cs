@@ -161,6 +161,13 @@ namespace CameraLogAnalysisAssistTool.Models
             string productFilePath = GetExtractPath(orgFilePath, true) + "\\tmp\\product.info";
             CameraProductInfo camProductInfo = GetProductInfo(productFilePath);
 
+            if (camProductInfo == null)
+            {
+                readMessage = Properties.Resources.Message_Unsupported;
+                readResultType = AllConfig.READFILE_KIND.error.ToString();
+                return;
+            }
+
             // カメラ情報以下に必要な情報は、IPアドレスのフォルダの配下に格納されているためパスを作成しておく
             string syslogPath = GetExtractPath(orgFilePath, true) + "\\mnt\\log\\log\\sys";
 
@@ -620,27 +627,35 @@ namespace CameraLogAnalysisAssistTool.Models
             Directory.CreateDirectory(extractPath);
             extractPath = extractPath + "\\" + innerFilePath;
 
-            using (FileStream fileStream = new FileStream(filePath, FileMode.Open))
+            try
             {
-                using (GZipStream gzipStream = new GZipStream(fileStream, CompressionMode.Decompress))
+                using (FileStream fileStream = new FileStream(filePath, FileMode.Open))
                 {
-                    using (FileStream decompressedFileStream = new FileStream(extractPath 
-                        , FileMode.Create))
+                    using (GZipStream gzipStream = new GZipStream(fileStream, CompressionMode.Decompress))
                     {
-                        byte[] buffer = new byte[1024];
-                        while (true)
+                        using (FileStream decompressedFileStream = new FileStream(extractPath 
+                            , FileMode.Create))
                         {
-                            int length = gzipStream.Read(buffer, 0, buffer.Length);
-                            if (length == 0)
-                            { 
-                                break; 
+                            byte[] buffer = new byte[1024];
+                            while (true)
+                            {
+                                int length = gzipStream.Read(buffer, 0, buffer.Length);
+                                if (length == 0)
+                                { 
+                                    break; 
+                                }
+                                decompressedFileStream.Write(buffer, 0, length);
                             }
-                            decompressedFileStream.Write(buffer, 0, length);
-                        }
 
-                        isUnzip = true;
+                            isUnzip = true;
+                        }
                     }
                 }
+            }
+            catch (System.Exception)
+            {
+                //解凍できなかった場合はpf_httpd及びpf_pfjbcのログを使う
+                isUnzip = false;
             }
             return isUnzip;
         }
@@ -728,11 +743,11 @@ namespace CameraLogAnalysisAssistTool.Models
             }
             catch (System.Exception)
             {
-                return null;
+                return this.InitBootHist();
             }
 
             CameraBootInfo camBootInfoResult = this.InitBootHist();
-            int no3Line = 2;
+            int no3Line = 3;
 
             if (lines.Length >= no3Line)
             {
@@ -1097,6 +1112,13 @@ namespace CameraLogAnalysisAssistTool.Models
                             {
                                 string rawLog2 = lineList[j].TrimStart();
                                 string rawDatetimePattern2 = this.GetSubString(rawLog2, @"\d{4}.\d{2}.\d{2} \d{2}:\d{2}:\d{2}.\d{6}");
+
+                                if (rawDatetimePattern2 == "")
+                                {
+                                    //時刻がない場合は、何もしない
+                                    continue;
+                                }
+
                                 TimeSpan getWorkHour
                                     = DateTime.ParseExact(rawDatetimePattern2, RawdateTimeFormats, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None) - fromRawDateTime;
 
@@ -1178,13 +1200,13 @@ namespace CameraLogAnalysisAssistTool.Models
                     if (camRebootHistry.ErrorLevel == 2.ToString())
                     {
                         // ログとUTCログの登録（ログを表示用、UTCログは後続での時間変換処理を行うため独自で格納をする必要あり）
-                        camRebootHistry.LogListCGI.Add(tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, true);
-                        camRebootHistry.LogListUTCCGI.Add(fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, true);
+                        camRebootHistry.LogListCGI[tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = true;
+                        camRebootHistry.LogListUTCCGI[fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = true;
                     }
                     else
                     {
-                        camRebootHistry.LogList.Add(tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, true);
-                        camRebootHistry.LogListUTC.Add(fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, true);
+                        camRebootHistry.LogList[tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = true;
+                        camRebootHistry.LogListUTC[fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = true;
                     }
                 }
                 else
@@ -1192,13 +1214,13 @@ namespace CameraLogAnalysisAssistTool.Models
                     // ログとUTCログの登録（ログを表示用、UTCログは後続での時間変換処理を行うため独自で格納をする必要あり）
                     if (camRebootHistry.ErrorLevel == 2.ToString())
                     {
-                        camRebootHistry.LogListCGI.Add(tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, false);
-                        camRebootHistry.LogListUTCCGI.Add(fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, false);
+                        camRebootHistry.LogListCGI[tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = false;
+                        camRebootHistry.LogListUTCCGI[fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = false;
                     }
                     else
                     {
-                        camRebootHistry.LogList.Add(tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, false);
-                        camRebootHistry.LogListUTC.Add(fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword, false);
+                        camRebootHistry.LogList[tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = false;
+                        camRebootHistry.LogListUTC[fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = false;
                     }
                 }
             }
@@ -1669,10 +1691,16 @@ namespace CameraLogAnalysisAssistTool.Models
 
             // 製造記号
             string Name = string.Empty;
-            strDic.TryGetValue("PRODUCTNAME", out tempstr);
+            if (!strDic.TryGetValue("PRODUCTNAME", out tempstr))
+            {
+                tempstr = string.Empty;
+            }
             camProductInfo.OriginalProductName = tempstr;
             Name = this.GetSubString(tempstr, @"\w{2}-");
-            tempstr = tempstr.Replace(Name, "");
+            if (Name.Length > 0)
+            {
+                tempstr = tempstr.Replace(Name, "");
+            }
             camProductInfo.ProductName.Item = tempstr;
             camProductInfo.ProductName.IsDiff = false;
 

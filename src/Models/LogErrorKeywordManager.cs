@@ -46,6 +46,12 @@ namespace CameraLogAnalysisAssistTool.Models
                         // CSVファイルの一行をカンマ毎に分けて配列に格納する
                         string[] values = line.Split(',');
 
+                        // 空行や項目の足りない行は読み飛ばし、以降の行を読み込む
+                        if (values.Length < 8)
+                        {
+                            continue;
+                        }
+
                         LogErrorKeyword temp = new LogErrorKeyword();
 
                         // 値をセット
@@ -70,8 +76,10 @@ namespace CameraLogAnalysisAssistTool.Models
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // キーワードなしでは要因を解析できないため、読み込めなかったことを知らせる
+                System.Windows.Forms.MessageBox.Show(ex.Message, Properties.Resources.MessageBoxView_Error_Title);
             }
 
         }

@@ -116,6 +116,11 @@ namespace CameraLogAnalysisAssistTool.Models
 					while (!sr.EndOfStream)
 					{
 						string[] values = sr.ReadLine().Split(',');
+						// 空行や項目の足りない行は読み飛ばし、以降の行を読み込む
+						if (values.Length < 20)
+						{
+							continue;
+						}
 						WarningConfig warini = new WarningConfig();
 
 						warini.Kind = values[0];
@@ -142,7 +147,11 @@ namespace CameraLogAnalysisAssistTool.Models
 					}
 				}
 			}
-			catch (Exception) { }
+			catch (Exception ex)
+			{
+				// 読み込めなかった場合は警告を判定できないため、そのことを知らせる
+				MessageBox.Show(ex.Message, Properties.Resources.MessageBoxView_Error_Title);
+			}
 		}
 
 		private string TextNewLine(string tempMessage)
@@ -181,7 +190,7 @@ namespace CameraLogAnalysisAssistTool.Models
 								camInfo.Deal = warconf.DealMessage;
 							}
 						}
-						else
+						else if (isPatch == "")
 						{
 							camInfo.ProductName.IsDiff = false;
 							camInfo.SerialNumber.IsDiff = false;
@@ -190,6 +199,10 @@ namespace CameraLogAnalysisAssistTool.Models
 							camInfo.CamVersionUboot.IsDiff = false;
 							camInfo.CamVersionSafe.IsDiff = false;
 						}
+					}
+					else if (isPatch == "")
+					{
+						camInfo.ProductName.IsDiff = false;
 					}
 				}
 			}
