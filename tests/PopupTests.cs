@@ -111,6 +111,18 @@ namespace CameraLogAnalysisAssistTool.Tests
         }
 
         [Fact]
+        public void Progress_AWorkThatFails_HandsTheErrorToTheCaller()
+        {
+            var finished = new ManualResetEventSlim();
+            ProgressWindowViewModel viewModel = Progress((sender, e) => throw new InvalidOperationException("read failed"), finished);
+
+            viewModel.LoadedCommand.Execute();
+
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal("read failed", ((ProgressWindowNotification)viewModel.Notification).Error.Message);
+        }
+
+        [Fact]
         public void Progress_CancelStopsTheWorker()
         {
             var finished = new ManualResetEventSlim();

@@ -98,6 +98,13 @@ namespace CameraLogAnalysisAssistTool.Tests
             Assert.True(row.MasterItem.Value.IsDiff);
             Assert.True(row.SubContent.Value.IsDiff);
             Assert.Equal(2, row.Content.Value.DiffCount);
+
+            // a new value in a filled slot takes the place of the old one's count
+            ConfigTabContentListItemViewModel.AddConpaireItem(row, 2, "9");
+            Assert.Equal(2, row.Content.Value.DiffCount);
+            ConfigTabContentListItemViewModel.AddConpaireItem(row, 2, "5");
+            Assert.False(row.HikakuItem.Value[1].IsDiff);
+            Assert.Equal(1, row.Content.Value.DiffCount);
         }
 
         [Fact]
@@ -107,6 +114,8 @@ namespace CameraLogAnalysisAssistTool.Tests
             ConfigTabContentListItemViewModel.AddConpaireItem(row, 1, "7");
             ConfigTabContentListItemViewModel.AddConpaireItem(row, 2, "8");
 
+            ConfigTabContentListItemViewModel.DeleteConpaireItem(row, 3); // an empty slot counts nothing
+            Assert.Equal(2, row.Content.Value.DiffCount);
             ConfigTabContentListItemViewModel.DeleteConpaireItem(row, 1);
             Assert.Null(row.HikakuItem.Value[0].Item);
             Assert.Equal(1, row.Content.Value.DiffCount);

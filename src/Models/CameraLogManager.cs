@@ -324,25 +324,29 @@ namespace CameraLogAnalysisAssistTool.Models
             cameraLogData.ProductInfo = camProductInfo;
             cameraLogData.BootInfo = camBootInfo;
 
-            //　同じプロダクトリストがある場合は差し替えを行う。
-            foreach (var items in CameraLogDataSource.Select((item, index) => new { item, index }))
+            // 複数のファイルを並列で読み込むため、一覧の更新は一つずつ行う
+            lock (CameraLogDataSource)
             {
-                if (items.item.FilePath == cameraLogData.FilePath)
+                //　同じプロダクトリストがある場合は差し替えを行う。
+                foreach (var items in CameraLogDataSource.Select((item, index) => new { item, index }))
                 {
-                    cameraLogData.BootInfo.WithBootNum = items.item.BootInfo.WithBootNum;
-                    cameraLogData.ProductInfo.WithBootNum = items.item.BootInfo.WithBootNum;
+                    if (items.item.FilePath == cameraLogData.FilePath)
+                    {
+                        cameraLogData.BootInfo.WithBootNum = items.item.BootInfo.WithBootNum;
+                        cameraLogData.ProductInfo.WithBootNum = items.item.BootInfo.WithBootNum;
 
-                    CameraLogDataSource[items.index] = cameraLogData;
-                    readMessage = Properties.Resources.Message_SuccessOverwrite;
-                    readResultType = AllConfig.READFILE_KIND.normal.ToString(); ;
-                    return;
+                        CameraLogDataSource[items.index] = cameraLogData;
+                        readMessage = Properties.Resources.Message_SuccessOverwrite;
+                        readResultType = AllConfig.READFILE_KIND.normal.ToString(); ;
+                        return;
+                    }
                 }
+
+                cameraLogData.BootInfo.WithBootNum = productWithBootNum;
+                productWithBootNum = productWithBootNum + 1;
+
+                CameraLogDataSource.Add(cameraLogData);
             }
-
-            cameraLogData.BootInfo.WithBootNum = productWithBootNum;
-            productWithBootNum = productWithBootNum + 1;
-
-            CameraLogDataSource.Add(cameraLogData);
 
             if (readMessage.Length <= 0)
             {

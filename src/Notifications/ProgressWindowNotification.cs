@@ -1,4 +1,5 @@
 using Prism.Interactivity.InteractionRequest;
+using System;
 using System.ComponentModel;
 
 namespace CameraLogAnalysisAssistTool.Notifications
@@ -14,5 +15,10 @@ namespace CameraLogAnalysisAssistTool.Notifications
         /// プログレスバーゲージのMax数
         /// </summary>
         public int ProgressMaxGage { get; set; } = 0;
+
+        /// <summary>
+        /// 処理中に発生した例外（正常終了時はnull）
+        /// </summary>
+        public Exception Error { get; set; }
     }
 }

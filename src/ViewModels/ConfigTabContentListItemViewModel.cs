@@ -65,6 +65,11 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             if (configTabCamdata.HikakuItem.Value.Count > configTabItemPosition - 1)
             {
                 bool diffFlag = false;
+                //既に差分として数えた値を置き換える場合は、その差分を戻す
+                if (configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].IsDiff)
+                {
+                    configTabCamdata = DiffInit(configTabCamdata, configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].Item);
+                }
                 configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].Item = itemTemp;
                 if (configTabCamdata.MasterItem.Value.Item != "" && configTabCamdata.MasterItem.Value.Item != itemTemp)
                 {
@@ -89,7 +94,11 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             {
                 if (configTabCamdata.HikakuItem.Value.Count > configTabItemPosition - 1)
                 {
-                    configTabCamdata = DiffInit(configTabCamdata, configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].Item);
+                    //差分として数えた値のみ差分を戻す
+                    if (configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].IsDiff)
+                    {
+                        configTabCamdata = DiffInit(configTabCamdata, configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].Item);
+                    }
                     configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].Item = null;
                     configTabCamdata.HikakuItem.Value[configTabItemPosition - 1].IsDiff = false;
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -1790,7 +1791,8 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     Title = "Now Loading",
                     DoWork = ReadFileDoWork,
                     ProgressMaxGage = ((string[])dragDropData.GetData(DataFormats.FileDrop)).Length
-                }
+                },
+                ReadFileFinished
             );
         }
 
@@ -1812,8 +1814,8 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             }
 
             // Log出力用文字リスト
-            List<string> logMessages = new List<string>();
-            logMessages.Add(Properties.Resources.ReadResult);
+            ConcurrentQueue<string> logMessages = new ConcurrentQueue<string>();
+            logMessages.Enqueue(Properties.Resources.ReadResult);
 
             // キャンセルトークン用のソースクラス
             CancellationTokenSource cts = new CancellationTokenSource();
@@ -1850,15 +1852,15 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                                 count += 1;
                             })
                             );
-                            logMessages.Add(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
+                            logMessages.Enqueue(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
                         }
                         else if (readResult == AllConfig.READFILE_KIND.normal.ToString())
                         {
-                            logMessages.Add(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
+                            logMessages.Enqueue(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
                         }
                         else if (readResult == AllConfig.READFILE_KIND.error.ToString())
                         {
-                            readErroCount++;
+                            Interlocked.Increment(ref readErroCount);
                             //UIスレッド上で行う処理
                             Application.Current.Dispatcher.Invoke((Action)(() =>
                             {
@@ -1868,12 +1870,12 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                                 cameraReadResultInfo.Add(CameraReadResultViewModel.Create(camread));
                             })
                             );
-                            logMessages.Add(Properties.Resources.ReadResult_Failure + filePath + " → " + readMes);
+                            logMessages.Enqueue(Properties.Resources.ReadResult_Failure + filePath + " → " + readMes);
                         }
                     }
                     catch (Exception exception)
                     {
-                        readErroCount++;
+                        Interlocked.Increment(ref readErroCount);
                         //UIスレッド上で行う処理
                         Application.Current.Dispatcher.Invoke((Action)(() =>
                         {
@@ -1882,10 +1884,9 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                             cameraReadResultInfo.Add(CameraReadResultViewModel.Create(camread));
                         })
                         );
-                        logMessages.Add(Properties.Resources.ReadResult_Failure + filePath + " → " + exception.Message);
+                        logMessages.Enqueue(Properties.Resources.ReadResult_Failure + filePath + " → " + exception.Message);
                     }
-                    progressCount++;
-                    worker.ReportProgress(progressCount);
+                    worker.ReportProgress(Interlocked.Increment(ref progressCount));
 
                     // キャンセルボタンがクリックされたか確認
                     // ProgressWindowViewModelからキャンセルのイベントを拾う
@@ -1918,7 +1919,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                 // Logの記録
                 if (e.Cancel)
                 {
-                    logMessages.Add(Properties.Resources.ReadResult_Cancel);
+                    logMessages.Enqueue(Properties.Resources.ReadResult_Cancel);
                 }
                 string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory) + System.IO.Path.DirectorySeparatorChar + "CameraLogAnalysisAssistTool";
                 if (Directory.Exists(path) == false)
@@ -1964,6 +1965,25 @@ namespace CameraLogAnalysisAssistTool.ViewModels
         }
 
         /// <summary>
+        /// 読み込み処理が例外で終わった場合は、その内容を知らせる
+        /// </summary>
+        private void ReadFileFinished(ProgressWindowNotification notification)
+        {
+            if (notification.Error != null)
+            {
+                this.MessageBoxNotificationRequest.Raise(
+                    new MessageBoxNotification()
+                    {
+                        Title = Properties.Resources.MessageBoxView_Error_Title,
+                        TitleUserSet = Properties.Resources.MessageBoxView_Error_Title,
+                        Message = notification.Error.Message,
+                        MessageBoxButton = MessageBoxNotification.MessageBoxButtons.OK
+                    }
+                );
+            }
+        }
+
+        /// <summary>
         /// 起動したファイルの処理
         /// </summary>
         public void AutoStartProcess()
@@ -1979,7 +1999,8 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                         Title = "Now Loading",
                         DoWork = AutoStartReadFileDoWork,
                         ProgressMaxGage = AllConfig.LogFilePathList.Count
-                    }
+                    },
+                    ReadFileFinished
                 );
             })
             );
@@ -2003,8 +2024,8 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             }
 
             // Log出力用文字リスト
-            List<string> logMessages = new List<string>();
-            logMessages.Add(Properties.Resources.ReadResult);
+            ConcurrentQueue<string> logMessages = new ConcurrentQueue<string>();
+            logMessages.Enqueue(Properties.Resources.ReadResult);
 
             // キャンセルトークン用のソースクラス
             CancellationTokenSource cts = new CancellationTokenSource();
@@ -2044,15 +2065,15 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                                 count += 1;
                             })
                             );
-                            logMessages.Add(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
+                            logMessages.Enqueue(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
                         }
                         else if (readResult == AllConfig.READFILE_KIND.normal.ToString())
                         {
-                            logMessages.Add(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
+                            logMessages.Enqueue(Properties.Resources.ReadResult_Success2 + filePath + " → " + readMes);
                         }
                         else if (readResult == AllConfig.READFILE_KIND.error.ToString())
                         {
-                            readErroCount++;
+                            Interlocked.Increment(ref readErroCount);
                             //UIスレッド上で行う処理
                             Application.Current.Dispatcher.Invoke((Action)(() =>
                             {
@@ -2062,12 +2083,12 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                                 cameraReadResultInfo.Add(CameraReadResultViewModel.Create(camread));
                             })
                             );
-                            logMessages.Add(Properties.Resources.ReadResult_Failure + filePath + " → " + readMes);
+                            logMessages.Enqueue(Properties.Resources.ReadResult_Failure + filePath + " → " + readMes);
                         }
                     }
                     catch (Exception exception)
                     {
-                        readErroCount++;
+                        Interlocked.Increment(ref readErroCount);
                         //UIスレッド上で行う処理
                         Application.Current.Dispatcher.Invoke((Action)(() =>
                         {
@@ -2076,10 +2097,9 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                             cameraReadResultInfo.Add(CameraReadResultViewModel.Create(camread));
                         })
                         );
-                        logMessages.Add(Properties.Resources.ReadResult_Failure + filePath + " → " + exception.Message);
+                        logMessages.Enqueue(Properties.Resources.ReadResult_Failure + filePath + " → " + exception.Message);
                     }
-                    progressCount++;
-                    worker.ReportProgress(progressCount);
+                    worker.ReportProgress(Interlocked.Increment(ref progressCount));
 
                     // キャンセルボタンがクリックされたか確認
                     // ProgressWindowViewModelからキャンセルのイベントを拾う
@@ -2111,7 +2131,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                 // Logの記録
                 if (e.Cancel)
                 {
-                    logMessages.Add(Properties.Resources.ReadResult_Cancel);
+                    logMessages.Enqueue(Properties.Resources.ReadResult_Cancel);
                 }
                 string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory) + System.IO.Path.DirectorySeparatorChar + "CameraLogAnalysisAssistTool";
                 if (Directory.Exists(path) == false)
@@ -2129,14 +2149,31 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             ReadCompleteCounter.Value = Properties.Resources.Label_ReadComplete + cameraProductInfo.Count.ToString();
             ReadFailureCounter.Value = Properties.Resources.Label_ReadFailure + readErroCount.ToString();
 
-            //UIスレッド上で行う処理
-            Application.Current.Dispatcher.Invoke((Action)(() =>
+            if (worker.CancellationPending)
             {
-                camread.Result = Properties.Resources.ReadResult_Success;
-                camread.IsResult = true;
-                cameraReadResultInfo.Add(CameraReadResultViewModel.Create(camread));
-            })
-            );
+                //UIスレッド上で行う処理
+                Application.Current.Dispatcher.Invoke((Action)(() =>
+                {
+                    cameraReadResultInfo.Clear();
+                    camread.Result = Properties.Resources.ReadResult_Cancel;
+                    camread.IsResult = false;
+                    cameraReadResultInfo.Add(CameraReadResultViewModel.Create(camread));
+                })
+                );
+                return;
+            }
+
+            if (readErroCount == 0)
+            {
+                //UIスレッド上で行う処理
+                Application.Current.Dispatcher.Invoke((Action)(() =>
+                {
+                    camread.Result = Properties.Resources.ReadResult_Success;
+                    camread.IsResult = true;
+                    cameraReadResultInfo.Add(CameraReadResultViewModel.Create(camread));
+                })
+                );
+            }
         }
 
         /// <summary>
@@ -2338,7 +2375,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             {
                 if (comboItem == null)
                 {
-                    return from i in Enumerable.Range(0, 25)
+                    return from i in Enumerable.Range(0, 24)
                            select new TimeSetToComboBox()
                            {
                                ComboTimeItem = i.ToString()

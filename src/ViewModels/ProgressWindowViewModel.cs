@@ -119,6 +119,8 @@ namespace CameraLogAnalysisAssistTool.ViewModels
         /// <param name="e"></param>
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // 処理中の例外は呼び出し元に渡す（キャンセルは処理側で結果に記録する）
+            notification.Error = e.Error;
             FinishInteraction();
             backgroundWorker.Dispose();
             ProgressCountUp.Value = 0;

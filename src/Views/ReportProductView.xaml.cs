@@ -42,11 +42,11 @@ namespace CameraLogAnalysisAssistTool.Views
             // DataGridにフォーカスを設定
             dGrid.Focus();
 
-            // DataGridの先頭にスクロール
-            dGrid.ScrollIntoView(0);
-
             if (dGrid.Items.Count > 0)
             {
+                // DataGridの先頭にスクロール
+                dGrid.ScrollIntoView(dGrid.Items[0]);
+
                 // 先頭行選択状態と同時に先頭セル選択
                 DataGridCellInfo cellInf = new DataGridCellInfo(dGrid.Items[0], dGrid.Columns[0]);
 
