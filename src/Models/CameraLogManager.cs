@@ -172,9 +172,9 @@ namespace CameraLogAnalysisAssistTool.Models
             string syslogPath = GetExtractPath(orgFilePath, true) + "\\mnt\\log\\log\\sys";
 
             // CPU稼働率取得
-            camProductInfo.CamCpu.FileName = "top_b_n2_d1";
+            camProductInfo.CamCpu.FileName = AllConfig.FILENAME_CPULOAD;
             camProductInfo.CamCpu.LogGetTime = fileTime;
-            string camCpuFilePath = syslogPath + "\\top_b_n2_d1";
+            string camCpuFilePath = syslogPath + "\\" + AllConfig.FILENAME_CPULOAD;
 
             if (GetIpAddress(camCpuFilePath) != null)
             {
@@ -186,7 +186,7 @@ namespace CameraLogAnalysisAssistTool.Models
                 camProductInfo.CamCpu.CpuLoadData = " / ";
             }
 
-            string camIPFilePath = syslogPath + "\\ifconfig_a";
+            string camIPFilePath = syslogPath + "\\" + AllConfig.FILENAME_IPCONFIG;
 
             if (GetIpAddress(camIPFilePath) != null)
             {
@@ -214,17 +214,17 @@ namespace CameraLogAnalysisAssistTool.Models
             }
 
             camProductInfo.TimeStamp = fileTime;
-            string bootHistPath = GetExtractPath(innerFilePath, false) + "\\log\\boothist";
+            string bootHistPath = GetExtractPath(innerFilePath, false) + "\\log\\" + AllConfig.FILENAME_BOOTHIST;
             CameraBootInfo camBootInfo = GetBootInfo(bootHistPath, camProductInfo, filePath);
             camProductInfo.BootCount = camBootInfo.BootHistory.Count.ToString();
 
             if (camBootInfo.BootHistory.Count > 0)
             {
-                camProductInfo.BoothistIdent = "ü";
+                camProductInfo.BoothistIdent = AllConfig.WINGDINGS_WORD_CHECK;
             }
             else
             {
-                readMessage = "boothist" + Properties.Resources.Message_IsEmpty;
+                readMessage = AllConfig.FILENAME_BOOTHIST + Properties.Resources.Message_IsEmpty;
             }
 
             //*****動作時間計算*****
@@ -232,7 +232,7 @@ namespace CameraLogAnalysisAssistTool.Models
 
             // CPU高負荷関連情報取得
             string avscCpuOverLoadFilePath = GetExtractPath(orgFilePath, true) + "\\mnt\\log\\log";
-            string avscCpuOverLoadFileKeyWord = "pf_avsc.log.*";
+            string avscCpuOverLoadFileKeyWord = AllConfig.FILENAME_CPUOVERLOAD;
             string[] avscCpuOverLoadFilesName = Directory.GetFiles(avscCpuOverLoadFilePath, avscCpuOverLoadFileKeyWord);
 
             if (avscCpuOverLoadFilesName.Length != 0)
@@ -244,11 +244,11 @@ namespace CameraLogAnalysisAssistTool.Models
             camProductInfo.WarningIdent = WarningConfigManager.WarningCheck(camProductInfo, warningConfigManager);
 
             string rowlogFilePath = GetExtractPath(orgFilePath, true) + "\\mnt\\log\\log";
-            string rowLogFileKeyWord = "pf_pfjbc.log*";
+            string rowLogFileKeyWord = AllConfig.FILENAME_REBOOTINFO;
             //再起動要因調査（リブート合算）
             bool isUnZip = false;
             string[] rowLogfilePaths = null;
-            string sortFilepath = rowlogFilePath + "\\PFLOG_SORT.log.gz";
+            string sortFilepath = rowlogFilePath + "\\" + AllConfig.FILENAME_SORTLOG + ".gz";
 
             //PFLOG_SORT.log.gz の解凍ができた場合、PFLOG_SORT.logのデータを採用する。
             if (File.Exists(sortFilepath))
@@ -256,8 +256,8 @@ namespace CameraLogAnalysisAssistTool.Models
                 if (this.DecompressGZ(sortFilepath, false))
                 {
                     isUnZip = true;
-                    rowlogFilePath = rowlogFilePath + "\\PFLOG_SORT.log";
-                    rowLogFileKeyWord = "PFLOG_SORT.log";
+                    rowlogFilePath = rowlogFilePath + "\\" + AllConfig.FILENAME_SORTLOG;
+                    rowLogFileKeyWord = AllConfig.FILENAME_SORTLOG;
                 }
             }
 
@@ -267,7 +267,7 @@ namespace CameraLogAnalysisAssistTool.Models
             //pf_httpd及びpf_pfjbc分を測定対象に設定する
             if (!isUnZip)
             {
-                string rowLogFileKeyWord2 = "pf_httpd.log.*";
+                string rowLogFileKeyWord2 = AllConfig.FILENAME_CGI;
                 string[] rowLogfilePaths2 = Directory.GetFiles(rowlogFilePath, rowLogFileKeyWord2);
                 if (rowLogfilePaths2.Length != 0)
                 {
@@ -292,7 +292,7 @@ namespace CameraLogAnalysisAssistTool.Models
 
             //リンクアップ・リンクダウン抽出対象ログ取得
             string netCtlLogPath = GetExtractPath(orgFilePath, true) + "\\mnt\\log\\log";
-            string netCtlFileKeyWord = "pf_NetCtl.log*";
+            string netCtlFileKeyWord = AllConfig.FILENAME_LINKINFO;
             string[] netCtlFilePaths = null;
             netCtlFilePaths = Directory.GetFiles(netCtlLogPath, netCtlFileKeyWord);
             GetLinkInfo(netCtlFilePaths, camBootInfo, camProductInfo, filePath);
@@ -311,9 +311,9 @@ namespace CameraLogAnalysisAssistTool.Models
                     item.RebootFileName.Self = rowLogFileKeyWord;
                     item.RebootFileName.Cgi = rowLogFileKeyWord;
 
-                    if (rowLogFileKeyWord != "PFLOG_SORT.log")
+                    if (rowLogFileKeyWord != AllConfig.FILENAME_SORTLOG)
                     {
-                        item.RebootFileName.Cgi = "pf_httpd.log.*";
+                        item.RebootFileName.Cgi = AllConfig.FILENAME_CGI;
                     }
                 }
             }
@@ -377,7 +377,7 @@ namespace CameraLogAnalysisAssistTool.Models
             //カメラ設定csvデータの取得
             if (fileInfo.Length != 0)
             {
-                caminfo.CamConfData.ConfigFileFlg = "ü";
+                caminfo.CamConfData.ConfigFileFlg = AllConfig.WINGDINGS_WORD_CHECK;
 
                 //カメラ設定csv追加行のデータの取得
                 using (StreamReader sr = new StreamReader(fileInfo[0].FullName))
@@ -476,7 +476,7 @@ namespace CameraLogAnalysisAssistTool.Models
 
                             //エラー配色用
                             bootHist.BootHistory[i].ErrorKind = AllConfig.LOGERROR_KIND.error.ToString();
-                            bootHist.BootHistory[i].BootFactor = "ü";
+                            bootHist.BootHistory[i].BootFactor = AllConfig.WINGDINGS_WORD_CHECK;
                             errFlg = true;
                         }
                     }
@@ -539,7 +539,7 @@ namespace CameraLogAnalysisAssistTool.Models
             //カメラログデータリスト
             for (int i = 0; i < rawList.Count; i++)
             {
-                if (rawList[i].LogData.Contains("pfjbc") && rawList[i].LogData.Contains("pflog open"))
+                if (rawList[i].LogData.Contains(AllConfig.LOG_KEYWORD_PFJBC) && rawList[i].LogData.Contains(AllConfig.LOG_KEYWORD_START))
                 {
                     int prevIndex = i - 1;
 
@@ -835,7 +835,7 @@ namespace CameraLogAnalysisAssistTool.Models
                     tempCamBootHist.FactorDetail = new ReportContentList.RebootKind();
                     tempCamBootHist.BootFactor = "";
                     tempCamBootHist.ReportContent = new ReportContentList();
-                    tempCamBootHist.BootFileName = "boothist";
+                    tempCamBootHist.BootFileName = AllConfig.FILENAME_BOOTHIST;
                     tempCamBootHist.RebootFileName = new ReportContentList.RebootKind();
                     tempCamBootHist.Opinion = new ReportContentList.RebootKind();
                     tempCamBootHist.Coping = new ReportContentList.RebootKind();
@@ -1046,7 +1046,7 @@ namespace CameraLogAnalysisAssistTool.Models
                 if (this.ConbineBootInfo(bootinfo, bootErrors))
                 {
                     //エラーあり
-                    camProductInfo.ErrorIdent = "ü";
+                    camProductInfo.ErrorIdent = AllConfig.WINGDINGS_WORD_CHECK;
                 }
                 else
                 {
@@ -1110,7 +1110,7 @@ namespace CameraLogAnalysisAssistTool.Models
                     {
                         int checkOverload = 0;
                         //CPU稼働率の異常が確認されたらカウントを開始する。
-                        if (rawLog.Contains("avsc: notifyCpuOverload"))
+                        if (rawLog.Contains(AllConfig.AVSC_OVERLOAD_KYEWORD))
                         {
                             for (int j = i + 1; j < lineList.Count; j++)
                             {
@@ -1131,7 +1131,7 @@ namespace CameraLogAnalysisAssistTool.Models
                                 //障害ログとして採用とする。
                                 if (getWorkHour.Days <= 0 && getWorkHour.Hours <= 0 && getWorkHour.Minutes < 1)
                                 {
-                                    if (rawLog2.Contains("avsc: notifyCpuOverload"))
+                                    if (rawLog2.Contains(AllConfig.AVSC_OVERLOAD_KYEWORD))
                                     {
                                         checkOverload++;
                                     }
@@ -1481,9 +1481,9 @@ namespace CameraLogAnalysisAssistTool.Models
                             camLinkInfoHist.InsideInfo.english = "";
                             camLinkInfoHist.OriginalData = rawLog;
                             camLinkInfoHist.OriginalDataUtc = this.CalcOrigTime(rawLog);
-                            camLinkInfoHist.BootFileName = "boothist";
+                            camLinkInfoHist.BootFileName = AllConfig.FILENAME_BOOTHIST;
                             camLinkInfoHist.RebootFileName = new ReportContentList.RebootKind();
-                            camLinkInfoHist.RebootFileName.Main = "pf_NetCtl.log*";
+                            camLinkInfoHist.RebootFileName.Main = AllConfig.FILENAME_LINKINFO;
                             camLinkInfoHist.BootFactor = "";
                             linkInfo.BootHistory.Add(camLinkInfoHist);
                         }
@@ -1493,7 +1493,7 @@ namespace CameraLogAnalysisAssistTool.Models
                 //リンクアップ、ダウンが含まれているかどうかを確認
                 if (LinkFind(linkInfo))
                 {
-                    camProductInfo.LinkIdent = "ü";
+                    camProductInfo.LinkIdent = AllConfig.WINGDINGS_WORD_CHECK;
                 }
                 else
                 {

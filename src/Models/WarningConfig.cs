@@ -178,7 +178,7 @@ namespace CameraLogAnalysisAssistTool.Models
 					{
 						if(VersionChaeck(camInfo, warconf) == true)
 						{
-							isPatch = "ü";
+							isPatch = AllConfig.WINGDINGS_WORD_CHECK;
 							if (camInfo.AvscInfo.IsCpuOverload)
 							{
 								camInfo.Warning = warconf.SpWarningMessage;

@@ -827,7 +827,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                         }
                         else
                         {
-                            if (histroy.ErrorKind != AllConfig.LOGERROR_KIND.linkupDown.ToString() && histroy.IsMark == "ü")
+                            if (histroy.ErrorKind != AllConfig.LOGERROR_KIND.linkupDown.ToString() && histroy.IsMark == AllConfig.WINGDINGS_WORD_CHECK)
                             {
                                 cameraBootHistory.Add(CameraBootHistoryViewModel.Create(histroy));
                             }
@@ -841,7 +841,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                         }
                         else
                         {
-                            if (histroy.IsMark == "ü")
+                            if (histroy.IsMark == AllConfig.WINGDINGS_WORD_CHECK)
                             {
                                 cameraBootHistory.Add(CameraBootHistoryViewModel.Create(histroy));
                             }
@@ -861,7 +861,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                         }
                         else
                         {
-                            if (histroy.ErrorKind == AllConfig.LOGERROR_KIND.error.ToString() && histroy.IsMark == "ü")
+                            if (histroy.ErrorKind == AllConfig.LOGERROR_KIND.error.ToString() && histroy.IsMark == AllConfig.WINGDINGS_WORD_CHECK)
                             {
                                 cameraBootHistory.Add(CameraBootHistoryViewModel.Create(histroy));
                             }
@@ -879,11 +879,11 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                         }
                         else
                         {
-                            if (histroy.ErrorKind == AllConfig.LOGERROR_KIND.error.ToString() && histroy.IsMark == "ü")
+                            if (histroy.ErrorKind == AllConfig.LOGERROR_KIND.error.ToString() && histroy.IsMark == AllConfig.WINGDINGS_WORD_CHECK)
                             {
                                 cameraBootHistory.Add(CameraBootHistoryViewModel.Create(histroy));
                             }
-                            else if (histroy.ErrorKind == AllConfig.LOGERROR_KIND.linkupDown.ToString() && histroy.IsMark == "ü")
+                            else if (histroy.ErrorKind == AllConfig.LOGERROR_KIND.linkupDown.ToString() && histroy.IsMark == AllConfig.WINGDINGS_WORD_CHECK)
                             {
                                 cameraBootHistory.Add(CameraBootHistoryViewModel.Create(histroy));
                             }
@@ -1241,14 +1241,14 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                 cameraProductInfo[selIndex].ConfigTabAddItemStates.Value = Properties.Resources.ConfigItem_MasterData;
 
                 this.isMasterAdd = true;
-                confItemList = new ConfigTabContentListItem(256);
+                confItemList = new ConfigTabContentListItem(AllConfig.CONFIGTAB_ITEM_MAXNUM);
                 List<string> categoryList = cameraProductInfo[selIndex].CamConfData.Value.CategoryList;
                 List<string> subCategoryList = cameraProductInfo[selIndex].CamConfData.Value.SubCategoryList;
                 List<string> memuList = cameraProductInfo[selIndex].CamConfData.Value.MainItem;
 
                 for (int i = 0; i < categoryList.Count; i++)
                 {
-                    confItemList = ConfigTabContentListItemViewModel.MakeMasterItem(categoryList, subCategoryList, memuList, i, 256);
+                    confItemList = ConfigTabContentListItemViewModel.MakeMasterItem(categoryList, subCategoryList, memuList, i, AllConfig.CONFIGTAB_ITEM_MAXNUM);
                     //UIスレッド上で行う処理
                     Application.Current.Dispatcher.Invoke((Action)(() =>
                     {
@@ -1317,7 +1317,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
 
                 if (isAdd == false)
                 {
-                    if (configTabItemPosition > 256)
+                    if (configTabItemPosition > AllConfig.CONFIGTAB_ITEM_MAXNUM)
                     {
                         this.MessageBoxNotificationRequest.Raise(
                             new MessageBoxNotification()
@@ -1590,7 +1590,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             {
                 listModel.Add(item);
             }
-            if (OutputCSV.ConfigComparisonOutPut(listModel, 256))
+            if (OutputCSV.ConfigComparisonOutPut(listModel, AllConfig.CONFIGTAB_ITEM_MAXNUM))
             {
                 this.MessageBoxNotificationRequest.Raise(
                 new MessageBoxNotification()
@@ -2273,7 +2273,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             }
 
             int selectedIndexNo = MainWindowViewData.dataGridDataInfo.SelectedIndex;
-            cameraBootHistory[selectedIndexNo].IsMark.Value = cameraBootHistory[selectedIndexNo].IsMark.Value == string.Empty ? "ü" : string.Empty;
+            cameraBootHistory[selectedIndexNo].IsMark.Value = cameraBootHistory[selectedIndexNo].IsMark.Value == string.Empty ? AllConfig.WINGDINGS_WORD_CHECK : string.Empty;
 
             if (IsMarkFilter.Value)
             {

@@ -175,7 +175,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             LinkUpDownInfo.Add(ReportMasterViewModel.Create(new ReportMasterView()
             {
                 ItemTitle = AllConfig.REPORTLINKUPDOWNVIEW_MESSAGE.REPORT_LINKUPDOWN_FILENAME,
-                ItemData = "pf_NetCtl.log*"
+                ItemData = AllConfig.FILENAME_LINKINFO
             }));
             LinkUpDownInfo.Add(ReportMasterViewModel.Create(new ReportMasterView()
             {

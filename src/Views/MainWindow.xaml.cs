@@ -164,7 +164,7 @@ namespace CameraLogAnalysisAssistTool.Views
             if (mainWindowViewModel != null)
             {
 
-                for (int i = 0; i < 256; i++)
+                for (int i = 0; i < AllConfig.CONFIGTAB_ITEM_MAXNUM; i++)
                 {
                     //汎用使用するString
                     string tStr;
