@@ -447,7 +447,7 @@ namespace CameraLogAnalysisAssistTool.Models
                             bootHist.BootHistory[i].RebootFileName.Main = item2.Value.TargetFileName;
 
                             //リブートがCGIの場合と本体の場合で値の格納先を変更する
-                            if (item2.Value.ErrorLevel == 2.ToString())
+                            if (item2.Value.ErrorLevel == ((int)AllConfig.ERROR_KIND.CGI).ToString())
                             {
                                 bootHist.BootHistory[i].ReportContent.Keyword1.Cgi = item2.Value.Keyword1;
                                 bootHist.BootHistory[i].ReportContent.Keyword2.Cgi = item2.Value.Keyword2;
@@ -955,7 +955,7 @@ namespace CameraLogAnalysisAssistTool.Models
 
                             foreach (var item in logErrorKeywordManager.ErrorKeyword)
                             {
-                                if (item.ErrorLevel != 0.ToString())
+                                if (item.ErrorLevel != ((int)AllConfig.ERROR_KIND.LINKUPDOWN).ToString())
                                 {
                                     List<string> wordList = new List<string>();
 
@@ -1201,7 +1201,7 @@ namespace CameraLogAnalysisAssistTool.Models
                     && tempRebootKeyword.Contains(camRebootHistry.Keyword2)
                     && tempRebootKeyword.Contains(camRebootHistry.Keyword3))
                 {
-                    if (camRebootHistry.ErrorLevel == 2.ToString())
+                    if (camRebootHistry.ErrorLevel == ((int)AllConfig.ERROR_KIND.CGI).ToString())
                     {
                         // ログとUTCログの登録（ログを表示用、UTCログは後続での時間変換処理を行うため独自で格納をする必要あり）
                         camRebootHistry.LogListCGI[tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = true;
@@ -1216,7 +1216,7 @@ namespace CameraLogAnalysisAssistTool.Models
                 else
                 {
                     // ログとUTCログの登録（ログを表示用、UTCログは後続での時間変換処理を行うため独自で格納をする必要あり）
-                    if (camRebootHistry.ErrorLevel == 2.ToString())
+                    if (camRebootHistry.ErrorLevel == ((int)AllConfig.ERROR_KIND.CGI).ToString())
                     {
                         camRebootHistry.LogListCGI[tempDateTime.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = false;
                         camRebootHistry.LogListUTCCGI[fromRawDateTime2.ToString("yyyy.MM.dd HH:mm:ss.ffffff") + " " + tempCamNo + " " + tempRebootKeyword] = false;
@@ -1363,7 +1363,7 @@ namespace CameraLogAnalysisAssistTool.Models
                 {
                     foreach (var item in logErrorKeywordManager.ErrorKeyword)
                     {
-                        if (item.ErrorLevel == 0.ToString())
+                        if (item.ErrorLevel == ((int)AllConfig.ERROR_KIND.LINKUPDOWN).ToString())
                         {
                             List<string> wordList = new List<string>();
 
@@ -1460,7 +1460,7 @@ namespace CameraLogAnalysisAssistTool.Models
                             camLinkInfoHist.Coping.Main = item.Coping;
                             camLinkInfoHist.IsMark = "";
 
-                            if (item.ErrorLevel == 2.ToString())
+                            if (item.ErrorLevel == ((int)AllConfig.ERROR_KIND.CGI).ToString())
                             {
                                 camLinkInfoHist.Factor.Cgi = item.Factor;
                                 camLinkInfoHist.FactorDetail.Cgi = item.FactorDetail;
@@ -1523,7 +1523,7 @@ namespace CameraLogAnalysisAssistTool.Models
 
                 var RetErrInfo = new Dictionary<int, CameraRebootInfo>();
 
-                if (bootHistDate > rebootHistDate && bootHistDate <= rebootHistDate.AddMinutes(2))
+                if (bootHistDate > rebootHistDate && bootHistDate <= rebootHistDate.AddMinutes(AllConfig.REBOOT_ERROR_TIMESPAN))
                 {
                     bool rebootFlg = false;
 
@@ -1534,15 +1534,15 @@ namespace CameraLogAnalysisAssistTool.Models
                             // 既に登録済みの起動履歴の場合は差し替える
                             foreach (var item4 in item3.Value)
                             {
-                                if (camRebootHistry.ErrorLevel == 2.ToString())
+                                if (camRebootHistry.ErrorLevel == ((int)AllConfig.ERROR_KIND.CGI).ToString())
                                 {
-                                    item3.Value[2] = camRebootHistry;
+                                    item3.Value[(int)AllConfig.ERROR_KIND.CGI] = camRebootHistry;
                                     rebootFlg = true;
                                     break;
                                 }
                                 else
                                 {
-                                    item3.Value[1] = camRebootHistry;
+                                    item3.Value[(int)AllConfig.ERROR_KIND.REBOOT] = camRebootHistry;
                                     rebootFlg = true;
                                     break;
                                 }
@@ -1555,13 +1555,13 @@ namespace CameraLogAnalysisAssistTool.Models
                         break;
                     }
 
-                    if (camRebootHistry.ErrorLevel == 2.ToString())
+                    if (camRebootHistry.ErrorLevel == ((int)AllConfig.ERROR_KIND.CGI).ToString())
                     {
-                        RetErrInfo[2] = camRebootHistry;
+                        RetErrInfo[(int)AllConfig.ERROR_KIND.CGI] = camRebootHistry;
                     }
                     else
                     {
-                        RetErrInfo[1] = camRebootHistry;
+                        RetErrInfo[(int)AllConfig.ERROR_KIND.REBOOT] = camRebootHistry;
                     }
 
                     errdict[item2.value.BootIndex] = RetErrInfo;
@@ -1745,7 +1745,7 @@ namespace CameraLogAnalysisAssistTool.Models
             //カメラ設定ファイル読み込み情報
             camProductInfo.CamConfData = new CameraConfigTabData();
             camProductInfo.CamConfData.ConfigFileFlg = "";
-            camProductInfo.CamConfData.ConfigAddedFileFlg = 0;
+            camProductInfo.CamConfData.ConfigAddedFileFlg = (int)AllConfig.CONFIGTAB_MASTER_ITEM_STATES.NONE;
             camProductInfo.CamConfData.CategoryList = new List<string>();
             camProductInfo.CamConfData.SubCategoryList = new List<string>();
             camProductInfo.CamConfData.MainItem = new List<string>();

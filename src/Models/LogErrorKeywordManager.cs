@@ -26,7 +26,7 @@ namespace CameraLogAnalysisAssistTool.Models
 
             // 読み込むファイル
             string saveFile = logErrorKeyWordFile;
-            if (AllConfig.StartLanguage == 1)
+            if (AllConfig.StartLanguage == (int)AllConfig.LANGUAGE_LIST.English)
             {
                 saveFile = logErrorKeyWordFile_en;
             }

@@ -104,7 +104,7 @@ namespace CameraLogAnalysisAssistTool.Models
 		{
 			string path = System.Windows.Forms.Application.StartupPath;//実行ファイルのパス取得
 			string tmpfile = logWarningConfigFile;
-			if(AllConfig.StartLanguage == 1)
+			if(AllConfig.StartLanguage == (int)AllConfig.LANGUAGE_LIST.English)
 			{
 				tmpfile = logWarningConfigFile_en;
 			}

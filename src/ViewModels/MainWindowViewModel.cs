@@ -245,7 +245,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             cameraReadResultInfo = new ObservableCollection<CameraReadResultViewModel>();
             CameraReadResultInfo = cameraReadResultInfo.ToReadOnlyReactiveCollection();
 
-            if (AllConfig.StartLanguage == 0)
+            if (AllConfig.StartLanguage == (int)AllConfig.LANGUAGE_LIST.Japanese)
             {
                 SelectedLanguageDisplay.Value = LanguageDisplay[0];
             }
@@ -661,7 +661,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
 
             if (selector)
             {
-                DataGridSort(3, System.ComponentModel.ListSortDirection.Descending);
+                DataGridSort((int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_DAY, System.ComponentModel.ListSortDirection.Descending);
             }
         }
 
@@ -732,7 +732,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             }
             SelectCounter.Value = Properties.Resources.Label_SelectCount + selectCounter.ToString();
 
-            if (sortTarget == 0)
+            if (sortTarget == (int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_MARK)
             {
                 if (sortKind == null || sortKind.ToString() == ListSortDirection.Ascending.ToString())
                 {
@@ -743,7 +743,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     list.Sort((a, b) => string.Compare(a.IsMark, b.IsMark));
                 }
             }
-            else if (sortTarget == 1)
+            else if (sortTarget == (int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_CAMNAME)
             {
                 if (sortKind == null || sortKind.ToString() == ListSortDirection.Ascending.ToString())
                 {
@@ -754,7 +754,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     list.Sort((a, b) => string.Compare(a.CamProductinfo.ProductName.Item, b.CamProductinfo.ProductName.Item));
                 }
             }
-            else if (sortTarget == 2)
+            else if (sortTarget == (int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_IPADDRESS)
             {
                 if (sortKind == null || sortKind.ToString() == ListSortDirection.Ascending.ToString())
                 {
@@ -765,7 +765,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     list.Sort((a, b) => string.Compare(a.CamProductinfo.IpAddress, b.CamProductinfo.IpAddress));
                 }
             }
-            else if (sortTarget == 3)
+            else if (sortTarget == (int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_DAY)
             {
                 if (sortKind == null || sortKind.ToString() == ListSortDirection.Ascending.ToString())
                 {
@@ -776,7 +776,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     list.Sort((a, b) => DateTime.Compare(DateTime.Parse(a.UtcDate), DateTime.Parse(b.UtcDate)));
                 }
             }
-            else if (sortTarget == 4)
+            else if (sortTarget == (int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_ERRORLEVEL)
             {
                 if (sortKind == null || sortKind.ToString() == ListSortDirection.Ascending.ToString())
                 {
@@ -787,7 +787,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     list.Sort((a, b) => string.Compare(a.ErrorLevel, b.ErrorLevel));
                 }
             }
-            else if (sortTarget == 5)
+            else if (sortTarget == (int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_ERRORDETAIL)
             {
                 if (sortKind == null || sortKind.ToString() == ListSortDirection.Ascending.ToString())
                 {
@@ -798,7 +798,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     list.Sort((a, b) => string.Compare(a.Factor.Main, b.Factor.Main));
                 }
             }
-            else if (sortTarget == 6)
+            else if (sortTarget == (int)AllConfig.BOOTHEADER_KIND.BOOT_HEADER_FACTORDETAIL)
             {
                 if (sortKind == null || sortKind.ToString() == ListSortDirection.Ascending.ToString())
                 {
@@ -917,12 +917,12 @@ namespace CameraLogAnalysisAssistTool.ViewModels
         {
             switch (SelectedLanguageDisplay.Value.Index.Value)
             {
-                case 0:
+                case (int)AllConfig.LANGUAGE_LIST.Japanese:
                     camBoot.ErrorDetail.defoltUse = camBoot.ErrorDetail.japanese;
                     camBoot.Remarks.defoltUse = camBoot.Remarks.japanese;
                     camBoot.InsideInfo.defoltUse = camBoot.InsideInfo.japanese;
                     break;
-                case 1:
+                case (int)AllConfig.LANGUAGE_LIST.English:
                     camBoot.ErrorDetail.defoltUse = camBoot.ErrorDetail.english;
                     camBoot.Remarks.defoltUse = camBoot.Remarks.english;
                     camBoot.InsideInfo.defoltUse = camBoot.InsideInfo.english;
@@ -1237,7 +1237,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                     this.ConfigTabItemData[startPosition].ProductVersion.Value = this.cameraProductInfo[selIndex].CamVersion.Value.Item;
                 }
 
-                cameraProductInfo[selIndex].CamConfData.Value.ConfigAddedFileFlg = 1;
+                cameraProductInfo[selIndex].CamConfData.Value.ConfigAddedFileFlg = (int)AllConfig.CONFIGTAB_MASTER_ITEM_STATES.MASTERADD;
                 cameraProductInfo[selIndex].ConfigTabAddItemStates.Value = Properties.Resources.ConfigItem_MasterData;
 
                 this.isMasterAdd = true;
@@ -1357,7 +1357,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                         }
                     }
                 }
-                cameraProductInfo[selIndex].CamConfData.Value.ConfigAddedFileFlg = 2;
+                cameraProductInfo[selIndex].CamConfData.Value.ConfigAddedFileFlg = (int)AllConfig.CONFIGTAB_MASTER_ITEM_STATES.ITEMADD;
                 cameraProductInfo[selIndex].ConfigTabAddItemStates.Value = Properties.Resources.ConfigItem_ComparisonData + conpaireNumber.ToString();
             }
         }
@@ -1443,7 +1443,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
             {
                 if (cameraProductInfo[i].FilePath.Value == fileLink)
                 {
-                    cameraProductInfo[i].CamConfData.Value.ConfigAddedFileFlg = 0;
+                    cameraProductInfo[i].CamConfData.Value.ConfigAddedFileFlg = (int)AllConfig.CONFIGTAB_MASTER_ITEM_STATES.NONE;
                     cameraProductInfo[i].ConfigTabAddItemStates.Value = string.Empty;
                     isAllCheack = true;
                     cameraProductInfo[i].IsConfigTabItemSelect.Value = false;
@@ -1501,7 +1501,7 @@ namespace CameraLogAnalysisAssistTool.ViewModels
                 {
                     if (this.cameraProductInfo[i1].FilePath.Value == ConfigTabItemData[i].ProductLink.Value)
                     {
-                        this.cameraProductInfo[i1].CamConfData.Value.ConfigAddedFileFlg = 0;
+                        this.cameraProductInfo[i1].CamConfData.Value.ConfigAddedFileFlg = (int)AllConfig.CONFIGTAB_MASTER_ITEM_STATES.NONE;
                         this.cameraProductInfo[i1].ConfigTabAddItemStates.Value = string.Empty;
                         isAllCheack = true;
                         this.cameraProductInfo[i1].IsConfigTabItemSelect.Value = false;
