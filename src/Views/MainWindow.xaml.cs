@@ -116,13 +116,13 @@ namespace CameraLogAnalysisAssistTool.Views
             }
 
             //ソート項目
-            ListSortDirection? t = e.Column.SortDirection;
+            ListSortDirection? sortDirection = e.Column.SortDirection;
 
             //ソート項目の列数
-            int tt = e.Column.DisplayIndex;
+            int sortColumnIndex = e.Column.DisplayIndex;
 
             MainWindowViewModel mainWindowViewModel = (MainWindowViewModel)DataContext;
-            mainWindowViewModel.DataGridSort(tt, t);
+            mainWindowViewModel.DataGridSort(sortColumnIndex, sortDirection);
 
             //既定のソートを止める
             e.Handled = true;
@@ -142,13 +142,13 @@ namespace CameraLogAnalysisAssistTool.Views
             }
 
             //ソート項目
-            ListSortDirection? t = e.Column.SortDirection;
+            ListSortDirection? sortDirection = e.Column.SortDirection;
 
             //ソート項目の列名
-            string tt = e.Column.Header.ToString();
+            string sortColumnHeader = e.Column.Header.ToString();
 
             MainWindowViewModel mainWindowViewModel = (MainWindowViewModel)DataContext;
-            mainWindowViewModel.ProductDataGridInfo(tt, t);
+            mainWindowViewModel.ProductDataGridInfo(sortColumnHeader, sortDirection);
 
             //既定のソートを止める
             e.Handled = true;
@@ -192,24 +192,24 @@ namespace CameraLogAnalysisAssistTool.Views
                     addColum.CellStyle.Triggers.Add(focusTrigger);
 
                     //差分ありのトリガー設定
-                    DataTrigger KeysowareGanerate = new DataTrigger();
+                    DataTrigger diffTrigger = new DataTrigger();
                     tStr = "HikakuItem.Value[" + i + "].IsDiff";
-                    KeysowareGanerate.Binding = new Binding(tStr);
-                    KeysowareGanerate.Value = true;
-                    KeysowareGanerate.Setters.Add(new Setter(ForegroundProperty, new SolidColorBrush(Colors.Red)));
+                    diffTrigger.Binding = new Binding(tStr);
+                    diffTrigger.Value = true;
+                    diffTrigger.Setters.Add(new Setter(ForegroundProperty, new SolidColorBrush(Colors.Red)));
 
-                    //KeysowareGanerateをスタイルに追加する。
-                    addColum.CellStyle.Triggers.Add(KeysowareGanerate);
+                    //diffTriggerをスタイルに追加する。
+                    addColum.CellStyle.Triggers.Add(diffTrigger);
 
                     //差分なしのトリガー設定
-                    KeysowareGanerate = new DataTrigger();
+                    diffTrigger = new DataTrigger();
                     tStr = "HikakuItem.Value[" + i + "].IsDiff";
-                    KeysowareGanerate.Binding = new Binding(tStr);
-                    KeysowareGanerate.Value = false;
-                    KeysowareGanerate.Setters.Add(new Setter(ForegroundProperty, new SolidColorBrush(Colors.Black)));
+                    diffTrigger.Binding = new Binding(tStr);
+                    diffTrigger.Value = false;
+                    diffTrigger.Setters.Add(new Setter(ForegroundProperty, new SolidColorBrush(Colors.Black)));
 
-                    //KeysowareGanerateをスタイルに追加する。
-                    addColum.CellStyle.Triggers.Add(KeysowareGanerate);
+                    //diffTriggerをスタイルに追加する。
+                    addColum.CellStyle.Triggers.Add(diffTrigger);
 
                     //線引き
                     addColum.CellStyle.Setters.Add(new Setter(BorderThicknessProperty, new Thickness(0.0)));
