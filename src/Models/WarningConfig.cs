@@ -251,7 +251,6 @@ namespace CameraLogAnalysisAssistTool.Models
 
 		static bool VersionChaeck(CameraProductInfo camInfo, WarningConfig warconf)
 		{
-			WarningConfig warini = warconf;
 			bool versionChk1stLode = false;
 			bool versionChkUboot = false;
 			bool versionChkApl = false;
@@ -283,13 +282,13 @@ namespace CameraLogAnalysisAssistTool.Models
 
 			if (versionChkApl == true)
 			{
-				if (warini.Version_apl_Less == "" && warini.Version_apl_Over == "")
+				if (warconf.Version_apl_Less == "" && warconf.Version_apl_Over == "")
 				{
 					okCnt = okCnt + 1;
 				}
 				else
 				{
-					if(VersionCheckLessOver(camInfo.CamVersion.Item, warini.Version_apl_Less, warini.Version_apl_Over) == true)
+					if(VersionCheckLessOver(camInfo.CamVersion.Item, warconf.Version_apl_Less, warconf.Version_apl_Over) == true)
 					{
 						camInfo.CamVersion.IsDiff = true;
 						okCnt = okCnt + 1;
@@ -299,13 +298,13 @@ namespace CameraLogAnalysisAssistTool.Models
 
 			if (versionChk1stLode == true)
 			{
-				if (warini.Version_1stLoader_Less == "" && warini.Version_1stLoader_Over == "")
+				if (warconf.Version_1stLoader_Less == "" && warconf.Version_1stLoader_Over == "")
 				{
 					okCnt = okCnt + 1;
 				}
 				else
 				{
-					if (VersionCheckLessOver(camInfo.CamVersion1stLoder.Item, warini.Version_1stLoader_Less, warini.Version_1stLoader_Over) == true)
+					if (VersionCheckLessOver(camInfo.CamVersion1stLoder.Item, warconf.Version_1stLoader_Less, warconf.Version_1stLoader_Over) == true)
 					{
 						camInfo.CamVersion1stLoder.IsDiff = true;
 						okCnt = okCnt + 1;
@@ -315,13 +314,13 @@ namespace CameraLogAnalysisAssistTool.Models
 
 			if (versionChkUboot == true)
 			{
-				if (warini.Version_uBoot_Less == "" && warini.Version_uBoot_Over == "")
+				if (warconf.Version_uBoot_Less == "" && warconf.Version_uBoot_Over == "")
 				{
 					okCnt = okCnt + 1;
 				}
 				else
 				{
-					if (VersionCheckLessOver(camInfo.CamVersionUboot.Item, warini.Version_uBoot_Less, warini.Version_uBoot_Over) == true)
+					if (VersionCheckLessOver(camInfo.CamVersionUboot.Item, warconf.Version_uBoot_Less, warconf.Version_uBoot_Over) == true)
 					{
 						camInfo.CamVersionUboot.IsDiff = true;
 						okCnt = okCnt + 1;
@@ -331,13 +330,13 @@ namespace CameraLogAnalysisAssistTool.Models
 
 			if (versionChkSafe == true)
 			{
-				if (warini.Version_safe_Less == "" && warini.Version_safe_Over == "")
+				if (warconf.Version_safe_Less == "" && warconf.Version_safe_Over == "")
 				{
 					okCnt = okCnt + 1;
 				}
 				else
 				{
-					if (VersionCheckLessOver(camInfo.CamVersionSafe.Item, warini.Version_safe_Less, warini.Version_safe_Over) == true)
+					if (VersionCheckLessOver(camInfo.CamVersionSafe.Item, warconf.Version_safe_Less, warconf.Version_safe_Over) == true)
 					{
 						camInfo.CamVersionSafe.IsDiff = true;
 						okCnt = okCnt + 1;
